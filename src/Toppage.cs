@@ -1,0 +1,114 @@
+using System;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Threading;
+using System.Reflection;
+
+namespace MobileBookMark
+{
+    public class AppliUtil
+    {
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public AppliUtil()
+        {
+
+        }
+        /// <summary>
+        /// C#アプリケーションの重複起動を回避する
+        /// </summary>
+        public void DuplicationCheck()
+        {
+            Process p = Process.GetCurrentProcess();
+            Process[] ps = Process.GetProcessesByName(p.ProcessName);
+
+            // The list includes this process itself, so more than one entry means another copy
+            // with the same process name is running.
+            if (ps.Length > 1)
+            {
+                MessageBox.Show("すでに起動しています");
+                // Exit closes the message loop; code after this call still runs.
+                Application.Exit();
+
+            }
+        }
+        /// <summary>
+        /// C#アプリケーションの重複起動を回避する
+        /// </summary>
+        public void DuplicationCheckMutex()
+        {
+            bool createdNew;
+            Mutex mutex = new Mutex(false, Application.ProductName);
+            // A zero timeout makes this a non-blocking test; false means another process with the
+            // same ProductName already owns the mutex.
+            createdNew = mutex.WaitOne(0, false);
+            if (createdNew == false)
+            {
+                MessageBox.Show("すでに起動しています");
+                mutex.Close();
+            }
+            else
+            {
+                // Releasing right away means the mutex no longer marks this instance as running
+                // once the handle is gone.
+                mutex.ReleaseMutex();
+            }
+        }
+        /// <summary>
+        /// アプリケーションのバージョンを取得
+        /// </summary>
+        public string GetAssemblyVersion()
+        {
+            Assembly myAssembly = Assembly.GetExecutingAssembly();
+            Version ver = myAssembly.GetName().Version;
+
+            return ver.ToString();
+        }
+        /// <summary>
+        /// アプリケーションのタイトルを取得
+        /// </summary>
+        public string GetAssemblyTitle()
+        {
+            Assembly myAssembly = Assembly.GetExecutingAssembly();
+            AssemblyTitleAttribute asmttl =
+                (AssemblyTitleAttribute)AssemblyTitleAttribute.GetCustomAttribute(myAssembly, typeof(AssemblyTitleAttribute));
+
+            return asmttl.Title.ToString();
+        }
+        /// <summary>
+        /// OSのタイプを取得する
+        /// </summary>
+        public int GetOsType()
+        {
+            OperatingSystem osInfo = Environment.OSVersion;
+            if (osInfo.Version.Major == 3)
+            {
+                return -1;
+            }
+
+            if (osInfo.Version.Major == 4)
+            {
+                return -1;
+            }
+
+            // Only major version 5 yields a value: its minor number, e.g. 5.1 gives 1. Every other
+            // major, including 6 and later, gives -1, so -1 does not mean an old system only.
+            if (osInfo.Version.Major == 5)
+            {
+                return osInfo.Version.Minor;
+
+            }
+            return -1;
+        }
+
+    }
+
+
+
+    public struct COMMON_FORMAT
+    {
+        public string TITLE;
+        public string URL;
+    }
+}
