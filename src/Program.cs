@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace MobileBookMark {
+  static class Program {
+    /// <summary>
+    /// アプリケーションのメイン エントリ ポイントです。
+    /// </summary>
+    [STAThread]
+    static void Main() {
+      Application.Run( new Form_Main() );
+    }
+  }
+}
