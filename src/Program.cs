@@ -8,6 +8,7 @@ namespace MobileBookMark {
     /// </summary>
     [STAThread]
     static void Main() {
+      new AppliUtil().DuplicationCheck();
       Application.Run( new Form_Main() );
     }
   }

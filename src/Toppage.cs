@@ -28,8 +28,8 @@ namespace MobileBookMark
             if (ps.Length > 1)
             {
                 MessageBox.Show("すでに起動しています");
-                // Exit closes the message loop; code after this call still runs.
-                Application.Exit();
+                // The second copy ends here, before its form is shown.
+                Environment.Exit(0);
 
             }
         }
