@@ -105,7 +105,7 @@ namespace MobileBookMark {
             // same code page, so characters outside it cannot survive the round trip.
             reader = new StreamReader( p, System.Text.Encoding.GetEncoding( 932 ) );
             //全部読む
-            text += reader.ReadToEnd();
+            text += ( text == "" ? "" : "\n" ) + reader.ReadToEnd();
           } catch ( Exception ex ) {
             MessageBox.Show( ex.Message.ToString() );
           } finally {
@@ -115,7 +115,8 @@ namespace MobileBookMark {
           }
         }
       }
-      // All readable files are joined into one text. If none existed or all failed to read, the
+      // All readable files are joined into one text, with a line break between them so that one
+      // file's last line does not run into the next. If none existed or all failed to read, the
       // text stays empty and only the read-failure message is shown.
       if ( text != null && text != "" ) {
         //文字の解析を行う
@@ -140,6 +141,8 @@ namespace MobileBookMark {
         		MessageBox.Show( "変換終了" );
         	} catch ( Exception ex ) {
         		MessageBox.Show( ex.Message.ToString() );
+        		//書き込めなかった結果は保存しない
+        		outText = null;
         	} finally {
         		if ( writer != null ) {
         			writer.Close();
@@ -150,10 +153,12 @@ namespace MobileBookMark {
           SaveFileDialog save = new SaveFileDialog();
           save.Filter = fileOut.SAVE_FILTER;
           save.Title = "保存ファイル名を指定してください";
-          save.ShowDialog();
+          if ( outText != null ) {
+            save.ShowDialog();
+          }
 
-          // A cancelled dialog leaves FileName empty, so nothing is copied and the temp file stays
-          // where it is.
+          // A cancelled or unopened dialog leaves FileName empty, so nothing is copied. The temp
+          // file is deleted below either way.
           if ( save.FileName != "" ) {
             //指定されたファイルに書き込む
             File.Copy( tempFile, save.FileName, true );
@@ -162,6 +167,7 @@ namespace MobileBookMark {
         } else {
           MessageBox.Show( "変換失敗" );
         }
+        File.Delete( tempFile );
       } else {
         //読み取り失敗
         MessageBox.Show( "読み取り失敗" );

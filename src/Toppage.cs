@@ -8,6 +8,9 @@ namespace MobileBookMark
 {
     public class AppliUtil
     {
+        // 起動中であることを示すミューテックス。プロセスが終わるまで持ち続ける
+        private static Mutex runningMutex;
+
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -47,12 +50,13 @@ namespace MobileBookMark
             {
                 MessageBox.Show("すでに起動しています");
                 mutex.Close();
+                Environment.Exit(0);
             }
             else
             {
-                // Releasing right away means the mutex no longer marks this instance as running
-                // once the handle is gone.
-                mutex.ReleaseMutex();
+                // The mutex is kept, not released, so it marks this instance as running until
+                // the process ends.
+                runningMutex = mutex;
             }
         }
         /// <summary>

@@ -47,11 +47,13 @@ namespace MobileBookMark.Tests {
     }
 
     [Fact]
-    public void TabToVbm() {
+    public void TabToVbmReadsBackAsVbm() {
+      string vbm = Convert(new TAB(), new VBM(), "A\thttp://a.example/\r\nB\thttp://b.example/\r\n");
       Assert.Equal(
-        "BEGIN:VBKM\nVERSION:1.0\nURL:http://a.example/\nTITLE;CHARSET=SHIFT_JIS:A\nBEGIN:ENV\n[InternetShortcut] =\nURL=http://a.example/\nEND:ENV\nEND:VBKM\n"
-        + "BEGIN:VBKM\nVERSION:1.0\nURL:http://b.example/\nTITLE;CHARSET=SHIFT_JIS:B\nBEGIN:ENV\n[InternetShortcut] =\nURL=http://b.example/\nEND:ENV\nEND:VBKM\n",
-        Convert(new TAB(), new VBM(), "A\thttp://a.example/\nB\thttp://b.example/\n"));
+        "BEGIN:VBKM\r\nVERSION:1.0\r\nURL:http://a.example/\r\nTITLE;CHARSET=SHIFT_JIS:A\r\nBEGIN:ENV\r\n[InternetShortcut] =\r\nURL=http://a.example/\r\nEND:ENV\r\nEND:VBKM\r\n"
+        + "BEGIN:VBKM\r\nVERSION:1.0\r\nURL:http://b.example/\r\nTITLE;CHARSET=SHIFT_JIS:B\r\nBEGIN:ENV\r\n[InternetShortcut] =\r\nURL=http://b.example/\r\nEND:ENV\r\nEND:VBKM\r\n",
+        vbm);
+      Assert.Equal("A\thttp://a.example/\nB\thttp://b.example/\n", Convert(new VBM(), new TAB(), vbm));
     }
 
     [Fact]
