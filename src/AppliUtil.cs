@@ -78,7 +78,7 @@ namespace MobileBookMark
             AssemblyTitleAttribute asmttl =
                 (AssemblyTitleAttribute)AssemblyTitleAttribute.GetCustomAttribute(myAssembly, typeof(AssemblyTitleAttribute));
 
-            return asmttl.Title.ToString();
+            return asmttl.Title;
         }
         /// <summary>
         /// OSのタイプを取得する

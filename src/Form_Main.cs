@@ -107,7 +107,7 @@ namespace MobileBookMark {
             //全部読む
             text += ( text == "" ? "" : "\n" ) + reader.ReadToEnd();
           } catch ( Exception ex ) {
-            MessageBox.Show( ex.Message.ToString() );
+            MessageBox.Show( ex.Message );
           } finally {
             if ( reader != null ) {
               reader.Close();
@@ -140,7 +140,7 @@ namespace MobileBookMark {
         		writer.Write( outText );
         		MessageBox.Show( "変換終了" );
         	} catch ( Exception ex ) {
-        		MessageBox.Show( ex.Message.ToString() );
+        		MessageBox.Show( ex.Message );
         		//書き込めなかった結果は保存しない
         		outText = null;
         	} finally {
