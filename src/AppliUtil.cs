@@ -41,12 +41,12 @@ namespace MobileBookMark
         /// </summary>
         public void DuplicationCheckMutex()
         {
-            bool createdNew;
+            bool acquired;
             Mutex mutex = new Mutex(false, Application.ProductName);
             // A zero timeout makes this a non-blocking test; false means another process with the
             // same ProductName already owns the mutex.
-            createdNew = mutex.WaitOne(0, false);
-            if (createdNew == false)
+            acquired = mutex.WaitOne(0, false);
+            if (acquired == false)
             {
                 MessageBox.Show("すでに起動しています");
                 mutex.Close();
